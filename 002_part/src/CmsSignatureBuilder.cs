@@ -2,26 +2,33 @@ using System;
 using System.Collections;
 using System.IO;
 using Org.BouncyCastle.Asn1;
+using Org.BouncyCastle.Asn1.Ocsp;
+using Org.BouncyCastle.Asn1.X509;
+using Org.BouncyCastle.Crypto;
+using Org.BouncyCastle.Crypto.Parameters;
+using Org.BouncyCastle.Ocsp;
+using Org.BouncyCastle.Security;
+using Org.BouncyCastle.Security.Certificates;
 
 public sealed partial class CmsSignatureBuilder
 {
     /// <summary>
     /// Attributes are encoded in the order they were added.
     /// </summary>
-    private IList signedAttrList = yd.rat();
-    private bmk signerId;
-    private amp signatureAlgorithm;
+    private IList signedAttrList = new ArrayList();
+    private GeneralName signerId;
+    private X509Extensions signatureAlgorithm;
 
     public CmsSignatureBuilder()
     {
     }
 
-    public void AddAttribute(bas attribute)
+    public void AddAttribute(CertificateID attribute)
     {
         this.signedAttrList.Add(new AttributeEntry(attribute, null));
     }
 
-    public void AddAttribute(bas attribute, amp parameters)
+    public void AddAttribute(CertificateID attribute, X509Extensions parameters)
     {
         this.signedAttrList.Add(new AttributeEntry(attribute, parameters));
     }
@@ -30,7 +37,7 @@ public sealed partial class CmsSignatureBuilder
     {
         try
         {
-            this.signerId = new bmk(4, issuer);
+            this.signerId = new GeneralName(4, issuer);
         }
         catch (Exception message)
         {
@@ -38,12 +45,12 @@ public sealed partial class CmsSignatureBuilder
         }
     }
 
-    public void SetSignerId(bmk id)
+    public void SetSignerId(GeneralName id)
     {
         this.signerId = id;
     }
 
-    public void SetSignatureAlgorithm(amp algorithm)
+    public void SetSignatureAlgorithm(X509Extensions algorithm)
     {
         this.signatureAlgorithm = algorithm;
     }
@@ -52,9 +59,9 @@ public sealed partial class CmsSignatureBuilder
     /// With a null algorithm only the attribute structure is produced and the signature part stays
     /// null; Build() takes that path. signerId is required only when signing.
     /// </summary>
-    private bfz GenerateSignedData(DerObjectIdentifier algorithm, bni privateKey, Org.BouncyCastle.X509.X509Certificate[] certificates, auy random)
+    private OcspReq GenerateSignedData(DerObjectIdentifier algorithm, AsymmetricKeyParameter privateKey, Org.BouncyCastle.X509.X509Certificate[] certificates, SecureRandom random)
     {
-        apo attributeVector = new apo();
+        Asn1EncodableVector attributeVector = new Asn1EncodableVector();
 
         foreach (AttributeEntry entry in signedAttrList)
         {
@@ -62,98 +69,98 @@ public sealed partial class CmsSignatureBuilder
             {
                 // One attribute that fails to convert aborts the whole build, with the cause kept
                 // as the inner exception.
-                attributeVector.lko(entry.onl());
+                attributeVector.Add(entry.onl());
             }
             catch (Exception e)
             {
-                throw new bfx(ResourceKeys.ekk(766218819), e);
+                throw new OcspException(ResourceKeys.ekk(766218819), e);
             }
         }
 
-        ii attributes = new ii(this.signerId, new ft(attributeVector), this.signatureAlgorithm);
+        TbsRequest attributes = new TbsRequest(this.signerId, new DerSequence(attributeVector), this.signatureAlgorithm);
 
-        aau mechanism = null;
-        ie sig = null;
+        ISigner mechanism = null;
+        Signature sig = null;
 
         if (algorithm != null)
         {
             if (this.signerId == null)
             {
-                throw new bfx(ResourceKeys.ekk(766218501));
+                throw new OcspException(ResourceKeys.ekk(766218501));
             }
             try
             {
-                mechanism = azl.scy(algorithm.Id);
+                mechanism = SignerUtilities.GetSigner(algorithm.Id);
                 // When random is supplied it is passed together with the key; otherwise the key is
                 // used alone.
                 if (random != null)
                 {
-                    mechanism.iwi(true, new abu(privateKey, random));
+                    mechanism.Init(true, new ParametersWithRandom(privateKey, random));
                 }
                 else
                 {
-                    mechanism.iwi(true, privateKey);
+                    mechanism.Init(true, privateKey);
                 }
             }
             catch (Exception exception4)
             {
-                throw new bfx(ResourceKeys.ekk(766218848) + exception4, exception4);
+                throw new OcspException(ResourceKeys.ekk(766218848) + exception4, exception4);
             }
 
-            fu digestInfo = null;
+            DerBitString digestInfo = null;
             byte[] bytes;
             try
             {
                 // The signed input is the encoding of the attribute structure built above, so
                 // attribute order changes the signed bytes.
                 bytes = attributes.GetEncoded();
-                mechanism.iwi(bytes, 0, bytes.Length);
-                digestInfo = new fu(mechanism.iwi());
+                mechanism.BlockUpdate(bytes, 0, bytes.Length);
+                digestInfo = new DerBitString(mechanism.GenerateSignature());
             }
             catch (Exception exception5)
             {
-                throw new bfx(ResourceKeys.ekk(766218765) + exception5, exception5);
+                throw new OcspException(ResourceKeys.ekk(766218765) + exception5, exception5);
             }
-            id isan = new id(algorithm, bft.oln);
+            AlgorithmIdentifier isan = new AlgorithmIdentifier(algorithm, DerNull.Instance);
 
             // A null or empty certificate array yields a result without a certificate set.
             if (certificates != null && certificates.Length > 0)
             {
-                apo v = new apo();
+                Asn1EncodableVector v = new Asn1EncodableVector();
                 try
                 {
                     // Certificates are re-encoded one at a time in array order, and that order is
                     // kept in the output.
                     for (int i = 0; i != certificates.Length; i++)
                     {
-                        v.lko(Org.BouncyCastle.Asn1.X509.X509CertificateStructure.GetInstance(apy.lmb(certificates[i].GetEncoded())));
+                        v.Add(Org.BouncyCastle.Asn1.X509.X509CertificateStructure.GetInstance(Asn1Object.FromByteArray(certificates[i].GetEncoded())));
                     }
                 }
                 catch (IOException exception2)
                 {
-                    throw new bfx(ResourceKeys.ekk(766006931), exception2);
+                    throw new OcspException(ResourceKeys.ekk(766006931), exception2);
                 }
-                catch (aih exception3)
+                catch (CertificateEncodingException exception3)
                 {
-                    throw new bfx(ResourceKeys.ekk(766007036), exception3);
+                    throw new OcspException(ResourceKeys.ekk(766007036), exception3);
                 }
-                sig = new ie(isan, digestInfo, new ft(v));
+                sig = new Signature(isan, digestInfo, new DerSequence(v));
             }
             else
             {
-                sig = new ie(isan, digestInfo);
+                sig = new Signature(isan, digestInfo);
             }
         }
 
-        return new bfz(new bmc(attributes, sig));
+        return new OcspReq(new OcspRequest(attributes, sig));
     }
 
-    public bfz Build()
+    public OcspReq Build()
     {
         return GenerateSignedData(null, null, null, null);
     }
 
-    public bfz Build(string algorithm, bni privateKey, Org.BouncyCastle.X509.X509Certificate[] certificates)
+    public OcspReq Build(string algorithm, AsymmetricKeyParameter privateKey, Org.BouncyCastle.X509.X509Certificate[] certificates)
     {
         return Build(algorithm, privateKey, certificates, null);
     }
@@ -162,7 +169,7 @@ public sealed partial class CmsSignatureBuilder
     /// A null name is rejected up front. An ArgumentException from the name lookup or from
     /// generation is replaced by one naming the algorithm, without the original as inner exception.
     /// </summary>
-    public bfz Build(string algorithm, bni privateKey, Org.BouncyCastle.X509.X509Certificate[] certificates, auy random)
+    public OcspReq Build(string algorithm, AsymmetricKeyParameter privateKey, Org.BouncyCastle.X509.X509Certificate[] certificates, SecureRandom random)
     {
         if (algorithm == null)
         {
@@ -186,10 +193,10 @@ public sealed partial class CmsSignatureBuilder
 
     private sealed partial class AttributeEntry
     {
-        internal bas Attribute;
-        internal amp Parameters;
+        internal CertificateID Attribute;
+        internal X509Extensions Parameters;
 
-        public AttributeEntry(bas attribute, amp parameters)
+        public AttributeEntry(CertificateID attribute, X509Extensions parameters)
         {
             this.Attribute = attribute;
             this.Parameters = parameters;

@@ -7,6 +7,8 @@ using System.Text;
 using System.Xml;
 
 using iTextSharp.text.pdf;
+using Org.BouncyCastle.Crypto;
+using System.util;
 
 internal sealed class Program
 {
@@ -252,17 +254,17 @@ internal sealed class Program
                 // while signing, not through the encrypt branch.
                 if (sign || encrypt)
                 {
-                    ayy reader;
+                    PdfReader reader;
                     if (string.IsNullOrEmpty(ownerPassword))
                     {
-                        reader = new ayy(inputFile);
+                        reader = new PdfReader(inputFile);
                     }
                     else
                     {
                         // Encoding.ASCII turns any non-ASCII character into '?'; GenerateSignature
                         // encodes the passwords the same way.
                         byte[] password = Encoding.ASCII.GetBytes(ownerPassword);
-                        reader = new ayy(inputFile, password);
+                        reader = new PdfReader(inputFile, password);
                     }
                     // FileMode.Create truncates an existing output file before signing or
                     // encryption starts, so a later failure leaves it empty or partial.
@@ -275,7 +277,7 @@ internal sealed class Program
                     }
                     else if (encrypt)
                     {
-                        bkp.pjq(reader, output, encryption, userPassword, ownerPassword, permissions);
+                        PdfEncryptor.Encrypt(reader, output, encryption, userPassword, ownerPassword, permissions);
                     }
                 }
             }
@@ -401,7 +403,7 @@ internal sealed class Program
     /// </summary>
     private static void GetRSAKeyPairFromStore(
         string serialNumber,
-        out bni privKeyParams, out Org.BouncyCastle.X509.X509Certificate[] chain,
+        out AsymmetricKeyParameter privKeyParams, out Org.BouncyCastle.X509.X509Certificate[] chain,
         out X509Certificate2 bcCert,
         string storeNameResName, string storeLocationResName)
     {
@@ -499,15 +501,15 @@ internal sealed class Program
         // When several certificates match, the first is used. The chain passed on holds only that
         // certificate, with no intermediates.
         bcCert = certificates1[0];
-        awb parser1 = new awb();
+        Org.BouncyCastle.X509.X509CertificateParser parser1 = new Org.BouncyCastle.X509.X509CertificateParser();
         Org.BouncyCastle.X509.X509Certificate[] certificateArray1 = new Org.BouncyCastle.X509.X509Certificate[1];
-        certificateArray1[0] = parser1.mli(bcCert.RawData);
+        certificateArray1[0] = parser1.ReadCertificate(bcCert.RawData);
         chain = certificateArray1;
     }
 
     private static void GetRSAKeyPairFromCert(
         string certPath, string certPass,
-        out bni privKeyParams,
+        out AsymmetricKeyParameter privKeyParams,
         out Org.BouncyCastle.X509.X509Certificate[] chain,
         out X509Certificate2 bcCert)
     {
@@ -515,9 +517,9 @@ internal sealed class Program
         // The file is loaded with its password. The chain again holds only the end certificate.
         bcCert = new X509Certificate2(
             certPath, certPass);
-        awb parser1 = new awb();
+        Org.BouncyCastle.X509.X509CertificateParser parser1 = new Org.BouncyCastle.X509.X509CertificateParser();
         Org.BouncyCastle.X509.X509Certificate[] certificateArray1 = new Org.BouncyCastle.X509.X509Certificate[1];
-        certificateArray1[0] = parser1.mli(bcCert.RawData);
+        certificateArray1[0] = parser1.ReadCertificate(bcCert.RawData);
         chain = certificateArray1;
     }
 
@@ -525,7 +527,7 @@ internal sealed class Program
     /// A thumbprint selects the store lookup and takes precedence over a certificate file. With
     /// neither one it throws before the stamper is created.
     /// </summary>
-    private static void GenerateSignature(ayy reader, FileStream output, string certFile, string certPassword,
+    private static void GenerateSignature(PdfReader reader, FileStream output, string certFile, string certPassword,
         string serialNumber, string storeName, string storeLocation, string reason, string location, string contact,
         bool visible, float? left, float? bottom, float? right, float? top, int? page,
         string ownerPassword, string userPassword, int encryption, int permissions, bool debug)
@@ -534,7 +536,7 @@ internal sealed class Program
         Org.BouncyCastle.X509.X509Certificate[] chain = null;
 
         Trace(string.Format(ResourceKeys.ekk(766188009)));
-        bni privKey;
+        AsymmetricKeyParameter privKey;
         if (!string.IsNullOrEmpty(serialNumber))
         {
             Trace(string.Format(ResourceKeys.ekk(766187904), storeName, serialNumber));
@@ -556,7 +558,7 @@ internal sealed class Program
         {
             Trace(ResourceKeys.ekk(766187664));
         }
-        ahx stamper = ahx.jzg(reader, output, '\0');
+        PdfStamper stamper = PdfStamper.CreateSignature(reader, output, '\0');
         if (debug)
         {
             Trace(ResourceKeys.ekk(766187702));
@@ -576,11 +578,11 @@ internal sealed class Program
         // present. The user password may be absent, in which case userKey stays null.
         if (encryption >= 0 && !string.IsNullOrEmpty(ownerPassword))
         {
-            stamper.jzi(userKey, ownerKey, permissions, encryption);
+            stamper.SetEncryption(userKey, ownerKey, permissions, encryption);
         }
 
-        abs appearance = stamper.rlg();
-        appearance.jda((uh)null, chain, (object[])null, abs.jbj);
+        PdfSignatureAppearance appearance = stamper.SignatureAppearance;
+        appearance.SetCrypto((ICipherParameters)null, chain, (object[])null, PdfSignatureAppearance.WincerSigned);
         if (visible)
         {
             if (debug)
@@ -607,7 +609,7 @@ internal sealed class Program
             {
                 Trace(ResourceKeys.ekk(766187609));
             }
-            appearance.jda(new iTextSharp.text.Rectangle(left.Value, bottom.Value, right.Value, top.Value), page.Value, (string)null);
+            appearance.SetVisibleSignature(new iTextSharp.text.Rectangle(left.Value, bottom.Value, right.Value, top.Value), page.Value, (string)null);
         }
         if (debug)
         {
@@ -617,43 +619,43 @@ internal sealed class Program
         // With this sub-filter the Contents hold a PKCS#7 message whose encapsulated content is
         // the SHA-1 digest of the signed bytes. The attached CMS built below provides exactly
         // that.
-        abm dic = new abm(PdfName.ADOBE_PPKMS, PdfName.ADBE_PKCS7_SHA1);
-        dic.iyj(new bfr(appearance.rha()));
-        dic.iyj(bcCert.Subject);
+        PdfSignature dic = new PdfSignature(PdfName.AdobePpkms, PdfName.AdbePkcs7Sha1);
+        dic.Date = new PdfDate(appearance.SignDate);
+        dic.Name = bcCert.Subject;
         if (!string.IsNullOrEmpty(reason))
         {
-            appearance.jdd(reason);
+            appearance.Reason = reason;
         }
         if (!string.IsNullOrEmpty(location))
         {
-            appearance.jdg(location);
+            appearance.Location = location;
         }
         if (!string.IsNullOrEmpty(contact))
         {
-            appearance.jde(contact);
+            appearance.Contact = contact;
         }
         // Only values that read back as non-null from the appearance are copied into the signature
         // dictionary.
-        if (appearance.jdc() != null)
+        if (appearance.Contact != null)
         {
-            dic.iyl(appearance.jdc());
+            dic.Contact = appearance.Contact;
         }
-        if (appearance.jdd() != null)
+        if (appearance.Reason != null)
         {
-            dic.iyk(appearance.jdd());
+            dic.Reason = appearance.Reason;
         }
-        if (appearance.jdh() != null)
+        if (appearance.Location != null)
         {
-            dic.iym(appearance.jdh());
+            dic.Location = appearance.Location;
         }
-        appearance.jdc(dic);
+        appearance.CryptoDictionary = dic;
         // Space for the signature is reserved before hashing. 8192 bytes written as hex take two
         // characters each, plus the two angle brackets: 8192 * 2 + 2 = 16386. contentEstimated
         // also bounds the size check and the padding below, so all three stay in step.
         int contentEstimated = 8192;
-        Dictionary<PdfName, int> exc = new Dictionary<PdfName, int>();
-        exc[PdfName.CONTENTS] = contentEstimated * 2 + 2;
-        appearance.jda(exc);
+        INullValueDictionary<PdfName, int> exc = new NullValueDictionary<PdfName, int>();
+        exc[PdfName.Contents] = contentEstimated * 2 + 2;
+        appearance.PreClose(exc);
 
         if (debug)
         {
@@ -663,7 +665,7 @@ internal sealed class Program
         // zero bytes completes the digest so algorithm.Hash can be read. The digest must be SHA-1
         // to match the sub-filter chosen above.
         HashAlgorithm algorithm = new SHA1CryptoServiceProvider();
-        Stream s2 = appearance.rhn();
+        Stream s2 = appearance.RangeStream;
         int count = 0;
         int bufLen = 8192;
         byte[] buffer2 = new byte[bufLen];
@@ -692,14 +694,14 @@ internal sealed class Program
             Trace(ResourceKeys.ekk(766183305));
         }
         PdfDictionary dic2 = new PdfDictionary();
-        dic2.Put(PdfName.CONTENTS, new bfm(paddedSig).okv(true));
+        dic2.Put(PdfName.Contents, new PdfString(paddedSig).SetHexWriting(true));
         if (debug)
         {
             Trace(ResourceKeys.ekk(766183332));
         }
-        appearance.jda(dic2);
-        stamper.rlh();
-        reader.nds();
+        appearance.Close(dic2);
+        stamper.Close();
+        reader.Close();
         Trace(string.Format(ResourceKeys.ekk(766183359)));
     }
 
@@ -715,6 +717,8 @@ internal sealed class Program
         System.Security.Cryptography.Pkcs.SignedCms cms1 = new System.Security.Cryptography.Pkcs.SignedCms(contentInfo1, detached);
         System.Security.Cryptography.Pkcs.CmsSigner signer1 = new System.Security.Cryptography.Pkcs.CmsSigner(certificate);
         signer1.IncludeOption = X509IncludeOption.ExcludeRoot;
+        // The sub-filter adbe.pkcs7.sha1 needs SHA-1 here too: newer runtimes default to SHA-256.
+        signer1.DigestAlgorithm = new Oid("1.3.14.3.2.26");
         try
         {
             cms1.ComputeSignature(signer1, true);

@@ -2,53 +2,57 @@ using System;
 using System.Drawing;
 
 using iTextSharp.text;
+using iTextSharp.text.pdf;
 
-public sealed class SideBySideCell : CellElement
+public sealed class SideBySideCell : Barcode
 {
-    protected CellElement First;
-    protected CellElement Second;
-    public SideBySideCell(CellElement first, CellElement second)
+    protected Barcode First;
+    protected Barcode Second;
+    public SideBySideCell(Barcode first, Barcode second)
     {
-        Spacing = 8F;
+        N = 8F;
         First = first;
         Second = second;
     }
-    public override iTextSharp.text.Rectangle GetSize()
+    public override iTextSharp.text.Rectangle BarcodeSize
     {
-        iTextSharp.text.Rectangle size = First.GetSize();
+        get
+        {
+        iTextSharp.text.Rectangle size = First.BarcodeSize;
         // Right is set to the combined width, which ignores the rectangle's Left offset, so this
         // assumes First's size starts at zero.
-        size.Right = size.Width + Second.GetSize().Width + Spacing;
+        size.Right = size.Width + Second.BarcodeSize.Width + N;
         return size;
+        }
     }
-    public override iTextSharp.text.Rectangle Draw(GraphicsCanvas canvas, iTextSharp.text.BaseColor foreground, iTextSharp.text.BaseColor background)
+    public override iTextSharp.text.Rectangle PlaceBarcode(PdfContentByte canvas, iTextSharp.text.BaseColor foreground, iTextSharp.text.BaseColor background)
     {
-        if (Second.GetFont() != null)
+        if (Second.Font != null)
         {
             // Shifts the second element's baseline from the first by its ascent minus font metric
             // 2 at its own size, so the two sit vertically aligned; without a font it simply
             // shares the first baseline.
-            Second.SetBaseline(First.GetBaseline() + Second.GetAscent() - Second.GetFont().GetMetric(2, Second.GetFontSize()));
+            Second.BarHeight = First.BarHeight + Second.Baseline - Second.Font.GetFontDescriptor(2, Second.Size);
         }
         else
         {
-            Second.SetBaseline(First.GetBaseline());
+            Second.BarHeight = First.BarHeight;
         }
-        iTextSharp.text.Rectangle firstSize = First.GetSize();
+        iTextSharp.text.Rectangle firstSize = First.BarcodeSize;
         // Each Draw is wrapped in its own save/restore so the shift applied for the second element
         // never carries over into the first.
         canvas.SaveState();
-        First.Draw(canvas, foreground, background);
+        First.PlaceBarcode(canvas, foreground, background);
         canvas.RestoreState();
         canvas.SaveState();
         // Translate only, with no scale or rotation: moves the origin right past the first element
         // plus Spacing, and up by the first element's height above its baseline.
-        canvas.ConcatMatrix(1F, 0F, 0F, 1F, firstSize.Width + Spacing, firstSize.Height - First.GetBaseline());
-        Second.Draw(canvas, foreground, background);
+        canvas.ConcatCtm(1F, 0F, 0F, 1F, firstSize.Width + N, firstSize.Height - First.BarHeight);
+        Second.PlaceBarcode(canvas, foreground, background);
         canvas.RestoreState();
-        return ((CellElement)this).GetSize();
+        return ((Barcode)this).BarcodeSize;
     }
-    public override System.Drawing.Image RenderImage(System.Drawing.Color foreground, System.Drawing.Color background)
+    public override SkiaSharp.SKBitmap CreateDrawingImage(System.Drawing.Color foreground, System.Drawing.Color background)
     {
         throw new System.InvalidOperationException(ResourceLookup.GetString(ResourceKeys.Get(766088166)));
     }

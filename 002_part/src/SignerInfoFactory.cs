@@ -1,4 +1,7 @@
 using System;
+using Org.BouncyCastle.Asn1;
+using Org.BouncyCastle.Asn1.Ocsp;
+using Org.BouncyCastle.Ocsp;
 
 public sealed class SignerInfoFactory
 {
@@ -7,30 +10,30 @@ public sealed class SignerInfoFactory
     }
 
     /// <summary>
-    /// A null signer yields only the version, and a bar signer adds its identifier. Any other type
-    /// throws bfx.
+    /// A null signer yields only the version, and a BasicOcspResp signer adds its identifier. Any other type
+    /// throws OcspException.
     /// </summary>
-    public bga CreateSignerInfo(int version, object signer)
+    public OcspResp CreateSignerInfo(int version, object signer)
     {
         if (signer == null)
         {
-            return new bga(new bmd(new bmf(version), null));
+            return new OcspResp(new OcspResponse(new OcspResponseStatus(version), null));
         }
-        if (signer is bar)
+        if (signer is BasicOcspResp)
         {
-            bar signerID = (bar)signer;
-            bki isan;
+            BasicOcspResp signerID = (BasicOcspResp)signer;
+            DerOctetString isan;
             try
             {
-                isan = new bki(signerID.nkk());
+                isan = new DerOctetString(signerID.GetEncoded());
             }
             catch (Exception exception)
             {
-                throw new bfx(ResourceKeys.ekk(766218400), exception);
+                throw new OcspException(ResourceKeys.ekk(766218400), exception);
             }
-            bmh innards = new bmh(bmb.pof, isan);
-            return new bga(new bmd(new bmf(version), innards));
+            ResponseBytes innards = new ResponseBytes(OcspObjectIdentifiers.PkixOcspBasic, isan);
+            return new OcspResp(new OcspResponse(new OcspResponseStatus(version), innards));
         }
-        throw new bfx(ResourceKeys.ekk(766218311));
+        throw new OcspException(ResourceKeys.ekk(766218311));
     }
 }
