@@ -3,6 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
+using Module1 = DranoTia.Moddatabase;
 
 namespace Bsae64
 {
@@ -20,6 +21,16 @@ namespace Bsae64
 			g.Dispose();
 			bitmap.Save(filename, System.Drawing.Imaging.ImageFormat.Bmp);
 			bitmap.Dispose();
+		}
+
+		/// <summary>
+		/// Decodes Base64 text into an image. The stream stays open for the image's lifetime, as
+		/// GDI+ reads from it.
+		/// </summary>
+		public Image Base64ToImage(string base64String)
+		{
+			byte[] imageBytes = Convert.FromBase64String(base64String);
+			return Image.FromStream(new System.IO.MemoryStream(imageBytes));
 		}
 
 		private void Timer1_Tick(object sender, EventArgs e)

@@ -969,6 +969,37 @@ namespace DranoTia
                     _Bt_listfrm.Click += Bt_listfrm_Click;
             }
         }
+        private System.Windows.Forms.Button _Btn_SendMail;
+        private System.Windows.Forms.Label _Label1;
+        private System.Windows.Forms.TextBox _TxtFrnd;
+        private System.Windows.Forms.TextBox _Txtmsgbody;
+        private System.Windows.Forms.Label _Label2;
+        private System.Windows.Forms.Label _Label3;
+        private System.Windows.Forms.TextBox _TxtPW;
+        private System.Windows.Forms.Label _Label4;
+        private System.Windows.Forms.TextBox _TxtUserMail;
+        private System.Windows.Forms.OpenFileDialog _OpenAttachFiles;
+        private System.Windows.Forms.Label _Label7;
+        private System.Windows.Forms.Button _btn_AttachFiles;
+        private System.Windows.Forms.Label _Label9;
+        private System.Windows.Forms.Button _But_setsetting;
+        private System.Windows.Forms.CheckedListBox _List_filenames;
+        private System.Windows.Forms.ComboBox _Cmb_mailhost;
+        private System.Windows.Forms.ComboBox _TxtSub;
+        private System.Windows.Forms.TextBox _Txt_patientid;
+        private System.Windows.Forms.Button _But_Deselect_Select;
+        private System.Windows.Forms.Label _Label5;
+        private System.Windows.Forms.TextBox _Txt_Nickname;
+        private System.Windows.Forms.TextBox _Txt_patientname;
+        private System.Windows.Forms.Label _Label6;
+        private System.Windows.Forms.Button _But_exit;
+        private System.Windows.Forms.Label _Label8;
+        private System.Windows.Forms.Label _Label10;
+        private System.Windows.Forms.CheckBox _Chk_verifyMail;
+        private System.Windows.Forms.Label _Label11;
+        private System.Windows.Forms.Label _Label12;
+        private System.Windows.Forms.Button _Bt_listfrm;
+
         public Form1()
         {
             Load += Form1_Load;

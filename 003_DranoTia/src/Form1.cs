@@ -205,7 +205,7 @@ namespace DranoTia
                             if (fi.ToString().ToLower().Contains(Txt_patientid.Text.ToString()) == true)
                             {
                                 alc.Add(fi);
-                                List_filenames.Items.Add(dir.ToString() + fi.ToString());
+                                List_filenames.Items.Add(fi.FullName);
                                 if (List_filenames.Items.Count > 0)
                                     List_filenames.SetItemCheckState(List_filenames.Items.Count - 1, CheckState.Checked);
                             }
@@ -247,10 +247,10 @@ namespace DranoTia
                 if (Operators.CompareString(TxtSub.Text, null, false) == 0)
                     TxtSub.Text = Txt_Nickname.Text.ToString();
 
-                SmtpSvr.UseDefaultCredentials = true;
                 SmtpSvr.DeliveryMethod = SmtpDeliveryMethod.Network;
                 SmtpSvr.Credentials = new System.Net.NetworkCredential(TxtUserMail.Text.ToString() + Cmb_mailhost.Text.ToString(), TxtPW.Text.ToString());
                 if (Operators.CompareString(Cmb_mailhost.Text, "@yahoo.com", false) == 0) SmtpSvr.Host = "smtp.mail.yahoo.com"; else if (Operators.CompareString(Cmb_mailhost.Text, "@gmail.com", false) == 0) SmtpSvr.Host = "smtp.gmail.com"; else { SmtpSvr.Host = "smtp-mail.outlook.com"; }
+                if (Operators.CompareString(MySettings.Default.SmtpHost, null, false) != 0) SmtpSvr.Host = MySettings.Default.SmtpHost;
 
                 SmtpSvr.DeliveryMethod = SmtpDeliveryMethod.Network;
                 SmtpSvr.Port = 587;

@@ -1,4 +1,5 @@
 using System;
+using System.Configuration;
 using System.Data;
 using System.Data.OleDb;
 using System.Data.SqlClient;
@@ -39,6 +40,10 @@ namespace DranoTia
         public static DataSet dsxyz = new DataSet();
         public static SqlConnection Conxyz;
         public static string Sqlxyz;
+        public static SqlConnection Connbase64;
+
+        // The server's connection string, read once from the program's config (App.config).
+        private static readonly string ConnectionString = ConfigurationManager.ConnectionStrings["Server"]?.ConnectionString;
 
         /// <summary>
         /// Each ref string is marshalled as a VB by-ref string, so callers must pass variables, not
@@ -73,7 +78,7 @@ namespace DranoTia
                 // connection failures repeat.
                 Application.DoEvents();
                 // A fresh connection is made on each attempt, so a failed one is never reused.
-                SqlConnection connection = new SqlConnection("Integrated Security=False;User ID=<db-user>;Password=<db-password>;Initial Catalog=<db-name>;" + "Data Source=tcp:s07.winhost.com");
+                SqlConnection connection = new SqlConnection(ConnectionString);
                 try
                 {
                     // The connection is new and so is never open here; only the Open call below
@@ -100,13 +105,14 @@ namespace DranoTia
                     connection.Close();
                 }
             }
-            // These connections are created but not opened; each caller opens them. They share one
-            // connection string, so a change must be made in every one of them.
-            Moddatabase.Connxt = new SqlConnection("Integrated Security=False;User ID=<db-user>;Password=<db-password>;Initial Catalog=<db-name>;" + "Data Source=tcp:s07.winhost.com");
-            Moddatabase.Conn = new SqlConnection("Integrated Security=False;User ID=<db-user>;Password=<db-password>;Initial Catalog=<db-name>;" + "Data Source=tcp:s07.winhost.com");
-            Moddatabase.Connsub1 = new SqlConnection("Integrated Security=False;User ID=<db-user>;Password=<db-password>;Initial Catalog=<db-name>;" + "Data Source=tcp:s07.winhost.com");
-            Moddatabase.Conntest = new SqlConnection("Integrated Security=False;User ID=<db-user>;Password=<db-password>;Initial Catalog=<db-name>;" + "Data Source=tcp:s07.winhost.com");
-            Moddatabase.Conxyz = new SqlConnection("Integrated Security=False;User ID=<db-user>;Password=<db-password>;Initial Catalog=<db-name>;" + "Data Source=tcp:s07.winhost.com");
+            // These connections are created but not opened; each caller opens them. They share the
+            // one connection string from the config.
+            Moddatabase.Connxt = new SqlConnection(ConnectionString);
+            Moddatabase.Conn = new SqlConnection(ConnectionString);
+            Moddatabase.Connsub1 = new SqlConnection(ConnectionString);
+            Moddatabase.Conntest = new SqlConnection(ConnectionString);
+            Moddatabase.Conxyz = new SqlConnection(ConnectionString);
+            Moddatabase.Connbase64 = new SqlConnection(ConnectionString);
         }
 
     }
