@@ -2,8 +2,8 @@
 """Stand-in for a SQL Server: speaks TDS 7.4 on 127.0.0.1 and hands the SQL to SQLite.
 
 It is a small replacement for the lab's server, enough for System.Data.SqlClient: PRELOGIN
-(no encryption), LOGIN7 for any user, SQL batches and sp_executesql calls with parameters,
-results as NVARCHAR(MAX), BIGINT, FLOAT and NULL columns, and an ERROR token when SQLite refuses
+(no encryption), LOGIN7 for any user, SQL batches and sp_executesql calls with parameters
+(strings, integers, floats, bits and datetimes), results as NVARCHAR(MAX), BIGINT, FLOAT and NULL columns, and an ERROR token when SQLite refuses
 a statement. T-SQL's "TOP n" becomes SQLite's LIMIT and a "(MAX)" length is dropped.
 
     tds_server.py DATABASE_FILE [--port 1433] [--init SCRIPT.sql ...]
@@ -11,6 +11,7 @@ a statement. T-SQL's "TOP n" becomes SQLite's LIMIT and a "(MAX)" length is drop
 Standard library only.
 """
 import argparse
+import datetime
 import re
 import socketserver
 import sqlite3
@@ -104,6 +105,15 @@ class Reader:
                 value = struct.unpack("<d" if length == 8 else "<f", raw)[0]
             else:
                 value = int.from_bytes(raw, "little", signed=True)
+        elif kind == 0x6F:  # DATETIMN: days since 1900 and 1/300 s, or days and minutes
+            self.unpack("<B")
+            length = self.unpack("<B")
+            if length == 0:
+                value = None
+            else:
+                days, time = struct.unpack("<iI" if length == 8 else "<HH", self.take(length))
+                since = datetime.timedelta(days=days, seconds=time / 300 if length == 8 else time * 60)
+                value = (datetime.datetime(1900, 1, 1) + since).isoformat(" ", "milliseconds")
         else:
             raise ValueError("parameter type 0x%02X is not supported" % kind)
         return name, value
@@ -249,8 +259,11 @@ class Session(socketserver.BaseRequestHandler):
         procedure = reader.unpack("<H") if name_length == 0xFFFF else reader.text(name_length)
         reader.unpack("<H")  # option flags
         parameters = []
-        while reader.pos < len(reader.data):
-            parameters.append(reader.parameter())
+        try:
+            while reader.pos < len(reader.data):
+                parameters.append(reader.parameter())
+        except ValueError as failure:
+            return error(str(failure)) + done(0xFE, DONE_ERROR)
         if procedure not in (10, "sp_executesql"):
             return error("only sp_executesql is supported") + done(0xFE, DONE_ERROR)
         # @stmt, then @params (the declarations), then the values by name.

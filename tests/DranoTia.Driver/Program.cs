@@ -12,7 +12,7 @@ namespace DranoTia.Driver
     /// timer tick, so that modal dialogs (message boxes, Form2, the file dialog) are answered from
     /// inside their loops. Commands:
     ///   set:[Form2.]Name=text   check:Name=True|False   uncheck:index   click:[Form2.]Name
-    ///   files:path|path (the next file dialog's choice)   smtphost:host   dump2
+    ///   files:path|path (the next file dialog's choice)   smtphost:host   dump   dump2
     /// Every message box is printed as "msgbox: text" and closed. When the commands are done the
     /// driver prints Form1's state as name=value lines and exits.
     /// </summary>
@@ -96,6 +96,7 @@ namespace DranoTia.Driver
                 case "click": ((Button)Find(argument)).PerformClick(); break;
                 case "files": files = argument.Split('|'); break;
                 case "smtphost": MySettings.Default["SmtpHost"] = argument; break;
+                case "dump": Dump(); break;
                 case "dump2":
                     Form2 form2 = MyProject.Forms.Form2;
                     Console.WriteLine("Form2.Txt_defult=" + form2.Txt_defult.Text);
