@@ -18,11 +18,11 @@ public sealed class SideBySideCell : Barcode
     {
         get
         {
-        iTextSharp.text.Rectangle size = First.BarcodeSize;
-        // Right is set to the combined width, which ignores the rectangle's Left offset, so this
-        // assumes First's size starts at zero.
-        size.Right = size.Width + Second.BarcodeSize.Width + N;
-        return size;
+            iTextSharp.text.Rectangle size = First.BarcodeSize;
+            // Right is set to the combined width, which ignores the rectangle's Left offset, so
+            // this assumes First's size starts at zero.
+            size.Right = size.Width + Second.BarcodeSize.Width + N;
+            return size;
         }
     }
     public override iTextSharp.text.Rectangle PlaceBarcode(PdfContentByte canvas, iTextSharp.text.BaseColor foreground, iTextSharp.text.BaseColor background)
