@@ -54,9 +54,8 @@ namespace DranoTia.Tests
         {
             var lab = new Lab(Lab.PatientIni, "r123a.pdf", "r123b.pdf");
             int before = smtp.Messages().Length;
-            int unchecked_ = 1;
             var (output, ended) = lab.Drive("set:Txtmsgbody=<p>Your <b>results</b></p>", "set:TxtSub=CBC",
-                "uncheck:" + unchecked_, "click:Btn_SendMail");
+                "uncheck:1", "click:Btn_SendMail");
             // The program ends itself after the success message (Mono then reports a finalizer's
             // GDI+ error on the way out, which is its own).
             Assert.True(ended, output);
@@ -67,6 +66,7 @@ namespace DranoTia.Tests
             Assert.Contains("Subject: CBC", message);
             Assert.Contains("text/html", message);
             Assert.Contains("<p>Your <b>results</b></p>", message);
+            // Exactly one of the two listed files stayed checked, and only it is attached.
             Assert.Single(Lab.Lines(message, "content-disposition: attachment;"));
             Assert.True(message.Contains("filename=r123a.pdf") != message.Contains("filename=r123b.pdf"));
             var ini = lab.Ini();
