@@ -33,13 +33,11 @@ namespace DranoTia.My
             public Form1 Form1
             {
                 get { return Create(ref m_Form1); }
-                set { m_Form1 = value; }
             }
 
             public Form2 Form2
             {
                 get { return Create(ref m_Form2); }
-                set { m_Form2 = value; }
             }
 
             private static T Create<T>(ref T instance) where T : Form, new()
@@ -57,10 +55,8 @@ namespace DranoTia.My
     {
         public MyApplication()
         {
-            IsSingleInstance = false;
             EnableVisualStyles = true;
             SaveMySettingsOnExit = true;
-            ShutdownStyle = ShutdownMode.AfterMainFormCloses;
         }
 
         protected override void OnCreateMainForm()
