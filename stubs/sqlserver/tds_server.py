@@ -272,10 +272,11 @@ class Session(socketserver.BaseRequestHandler):
 
     def run(self, sql, values, in_procedure):
         end = 0xFF if in_procedure else 0xFD
+        more = DONE_MORE if in_procedure else 0
         try:
             cursor = self.db.execute(translate(sql), values)
             if cursor.description is None:
-                out = done(end, DONE_COUNT | (DONE_MORE if in_procedure else 0), max(cursor.rowcount, 0))
+                out = done(end, DONE_COUNT | more, max(cursor.rowcount, 0))
             else:
                 rows = cursor.fetchall()
                 names = [column[0] for column in cursor.description]
@@ -283,9 +284,9 @@ class Session(socketserver.BaseRequestHandler):
                 out = colmetadata(names, kinds)
                 for values_row in rows:
                     out += row(values_row, kinds)
-                out += done(end, DONE_COUNT | (DONE_MORE if in_procedure else 0), len(rows))
+                out += done(end, DONE_COUNT | more, len(rows))
         except (sqlite3.Error, ValueError) as failure:
-            out = error(str(failure)) + done(end, DONE_ERROR | (DONE_MORE if in_procedure else 0))
+            out = error(str(failure)) + done(end, DONE_ERROR | more)
         if in_procedure:
             out += b"\x79" + struct.pack("<i", 0) + done(0xFE, 0)
         return out
