@@ -202,7 +202,7 @@ namespace DranoTia
                     {
                         if (fi is not null)
                         {
-                            if (fi.ToString().ToLower().Contains(Txt_patientid.Text.ToString()) == true)
+                            if (fi.Name.ToLower().Contains(Txt_patientid.Text.ToString()) == true)
                             {
                                 alc.Add(fi);
                                 List_filenames.Items.Add(fi.FullName);

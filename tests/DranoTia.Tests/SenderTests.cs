@@ -23,7 +23,8 @@ namespace DranoTia.Tests
         [Fact]
         public void StartFillsTheFormFromTheIniAndListsThePatientsFiles()
         {
-            var lab = new Lab(Lab.PatientIni, "r123a.pdf", "r123b.pdf");
+            // notes.txt lies in the patient's folder, but its name lacks the id: it is not listed.
+            var lab = new Lab(Lab.PatientIni, "r123a.pdf", "r123b.pdf", "notes.txt");
             var (output, ended) = lab.Drive();
             Assert.False(ended);
             Assert.Equal(new[] { "123" }, Lab.Lines(output, "patientid="));
