@@ -77,8 +77,12 @@ public sealed class CommandLineParser
         nullable = null;
         if (TryReadFloat(args, ref index, option, ref nullable))
         {
-            // The fraction is truncated toward zero: "2.9" gives 2 and "-2.9" gives -2.
-            value = (int)nullable.Value;
+            // The fraction is truncated toward zero: "2.9" gives 2 and "-2.9" gives -2. A value
+            // that is not a number leaves value as it was, as the float reader does.
+            if (nullable.HasValue)
+            {
+                value = (int)nullable.Value;
+            }
             return true;
         }
         return false;

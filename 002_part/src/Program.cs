@@ -245,11 +245,11 @@ internal sealed class Program
                         encryption = 3;
                     }
                 }
-                // Bits of the PDF permission flags: 4 low-quality print, 16 copy, 32 annotations,
-                // 256 form fill-in, 512 accessibility extraction, 1024 assembly, 2048 high-quality
-                // print. Printing sets both print bits, 2052. Example: printing plus copy gives
-                // 2068; no flags give 0.
-                int permissions = (allowAssembly ? 1024 : 0) | (allowDegradedPrinting ? 4 : 0) | (allowFillIn ? 256 : 0) | (allowModifyAnnotations ? 32 : 0) | (allowPrinting ? 2052 : 0) | (allowCopy ? 16 : 0) | (allowScreenReaders ? 512 : 0);
+                // Bits of the PDF permission flags: 4 low-quality print, 8 modify contents, 16 copy,
+                // 32 annotations, 256 form fill-in, 512 accessibility extraction, 1024 assembly,
+                // 2048 high-quality print. Printing sets both print bits, 2052. Example: printing plus
+                // copy gives 2068; no flags give 0.
+                int permissions = (allowAssembly ? 1024 : 0) | (allowDegradedPrinting ? 4 : 0) | (allowFillIn ? 256 : 0) | (allowModifyAnnotations ? 32 : 0) | (allowModifyContents ? 8 : 0) | (allowPrinting ? 2052 : 0) | (allowCopy ? 16 : 0) | (allowScreenReaders ? 512 : 0);
                 // Signing takes precedence; with both switches the encryption settings are applied
                 // while signing, not through the encrypt branch.
                 if (sign || encrypt)

@@ -72,12 +72,15 @@ namespace Part.Tests
         [Fact]
         public void VisibleSignatureFallsBackToTheDefaultBoxOnPageOne()
         {
-            // A coordinate missing replaces all four; page 0 means page 1.
-            var (code, output) = PartRun.Run(SignArgs(Visible, Left, "100", Bottom, "200", Right, "300", Page, "0"));
-            Assert.True(code == 0, output);
-            using var reader = new PdfReader(OutPath);
-            var (fields, name, _) = PartRun.ReadSignature(reader);
-            Assert.Equal(new float[] { 1, 10, 10, 150, 50 }, fields.GetFieldPositions(name));
+            // A coordinate missing replaces all four; page 0, or a page that is not a number, means page 1.
+            foreach (string page in new[] { "0", "x" })
+            {
+                var (code, output) = PartRun.Run(SignArgs(Visible, Left, "100", Bottom, "200", Right, "300", Page, page));
+                Assert.True(code == 0, output);
+                using var reader = new PdfReader(OutPath);
+                var (fields, name, _) = PartRun.ReadSignature(reader);
+                Assert.Equal(new float[] { 1, 10, 10, 150, 50 }, fields.GetFieldPositions(name));
+            }
         }
 
         [Fact]
@@ -133,11 +136,12 @@ namespace Part.Tests
         public void EncryptsOnlyWithUserAndOwnerPasswords()
         {
             var (code, output) = PartRun.Run(Input, PartRun.MakePdf(folder), Output, OutPath, Encrypt,
-                Owner, "owner", User, "user", Type, Aes128, "766191625");
+                Owner, "owner", User, "user", Type, Aes128, "766191625", "766191705");
             Assert.True(code == 0, output);
             using var reader = new PdfReader(OutPath, Encoding.ASCII.GetBytes("user"));
             Assert.True(reader.IsEncrypted());
-            Assert.Equal(512, reader.Permissions & 0xF3C);
+            // Screen readers 512, modify contents 8.
+            Assert.Equal(520, reader.Permissions & 0xF3C);
             Assert.Empty(reader.AcroFields.GetSignatureNames());
         }
 
