@@ -49,10 +49,20 @@ namespace Bsae64
 			TxtWBCD.Clear();
 			Txtdate.Clear();
 			Txtid.Clear();
+			if (PicWBC.Image is not null)
+				PicWBC.Image.Dispose();
 			PicWBC.Image = null;
+			if (PicRBC.Image is not null)
+				PicRBC.Image.Dispose();
 			PicRBC.Image = null;
+			if (PicPLT.Image is not null)
+				PicPLT.Image.Dispose();
 			PicPLT.Image = null;
+			if (PicDIFF.Image is not null)
+				PicDIFF.Image.Dispose();
 			PicDIFF.Image = null;
+			if (PicWBCD.Image is not null)
+				PicWBCD.Image.Dispose();
 			PicWBCD.Image = null;
 			Module1.checkservers();
 			try
@@ -128,6 +138,7 @@ namespace Bsae64
 					// Renders the control, white background included, and puts that copy back in
 					// place of the decoded image.
 					PicWBC.DrawToBitmap(PerPIC, new Rectangle(0, 0, _width, _height));
+					PicWBC.Image.Dispose();
 					PicWBC.Image = PerPIC;
 					SaveImage(OstPathPic, PicWBC.Image);
 				}
@@ -140,6 +151,7 @@ namespace Bsae64
 					_height = PicRBC.Height;
 					var PerPIC = new Bitmap(_width, _height);
 					PicRBC.DrawToBitmap(PerPIC, new Rectangle(0, 0, _width, _height));
+					PicRBC.Image.Dispose();
 					PicRBC.Image = PerPIC;
 					SaveImage(OstPathPic, PicRBC.Image);
 				}
@@ -152,6 +164,7 @@ namespace Bsae64
 					_height = PicPLT.Height;
 					var PerPIC = new Bitmap(_width, _height);
 					PicPLT.DrawToBitmap(PerPIC, new Rectangle(0, 0, _width, _height));
+					PicPLT.Image.Dispose();
 					PicPLT.Image = PerPIC;
 					SaveImage(OstPathPic, PicPLT.Image);
 				}
@@ -164,6 +177,7 @@ namespace Bsae64
 					_height = PicDIFF.Height;
 					var PerPIC = new Bitmap(_width, _height);
 					PicDIFF.DrawToBitmap(PerPIC, new Rectangle(0, 0, _width, _height));
+					PicDIFF.Image.Dispose();
 					PicDIFF.Image = PerPIC;
 					SaveImage(OstPathPic, PicDIFF.Image);
 				}
@@ -176,6 +190,7 @@ namespace Bsae64
 					_height = PicWBCD.Height;
 					var PerPIC = new Bitmap(_width, _height);
 					PicWBCD.DrawToBitmap(PerPIC, new Rectangle(0, 0, _width, _height));
+					PicWBCD.Image.Dispose();
 					PicWBCD.Image = PerPIC;
 					SaveImage(OstPathPic, PicWBCD.Image);
 				}
@@ -186,7 +201,7 @@ namespace Bsae64
 				cmd.Parameters.AddWithValue("@AutoNum", Conversion.Val(Txtid.Text.ToString()));
 				if (Module1.Connbase64.State == System.Data.ConnectionState.Closed)
 					Module1.Connbase64.Open();
-				cmd.ExecuteReader();
+				cmd.ExecuteNonQuery();
 				Module1.Connbase64.Close();
 				cmd.Dispose();
 			}
