@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Net.Mail;
 using System.Runtime.CompilerServices;
+using System.Security.Cryptography;
 using System.Text;
 using System.Windows.Forms;
 using Microsoft.VisualBasic;
@@ -83,7 +84,20 @@ namespace DranoTia
             key = "PCM3";
             receivedBytes = Moddatabase.GetPrivateProfileString(ref section, ref key, ref defaultValue, buffer, buffer.Capacity, ref iniPath);
             if (Operators.CompareString(buffer.ToString(), null, false) != 0)
-                TxtPW.Text = buffer.ToString();
+            {
+                // PCM3 holds the password protected for this Windows user, as Base64; an entry
+                // saved in plain text before is read as it stands.
+                try
+                {
+                    TxtPW.Text = Encoding.UTF8.GetString(ProtectedData.Unprotect(Convert.FromBase64String(buffer.ToString()), null, DataProtectionScope.CurrentUser));
+                }
+                catch (Exception ex) when (ex is FormatException || ex is CryptographicException)
+                {
+                    ProjectData.SetProjectError(ex);
+                    TxtPW.Text = buffer.ToString();
+                    ProjectData.ClearProjectError();
+                }
+            }
 
             buffer = new StringBuilder(500);
             key = "PCM4";
@@ -256,31 +270,31 @@ namespace DranoTia
                 SmtpSvr.Port = 587;
                 SmtpSvr.EnableSsl = true;
 
-                E_mail = new MailMessage();
-                E_mail.From = new MailAddress(TxtUserMail.Text.ToString() + Cmb_mailhost.Text.ToString(), Txt_Nickname.Text.ToString(), Encoding.UTF8);
-                E_mail.To.Add(TxtFrnd.Text.ToString());
-                E_mail.Subject = TxtSub.Text.ToString();
-                E_mail.Body = Txtmsgbody.Text.ToString();
-
-                if (List_filenames.Items.Count > 0)
-                {
-                    int i, loopTo;
-                    for (i = 0, loopTo = checked(List_filenames.Items.Count - 1); i <= loopTo; i++)
-                    {
-                        List_filenames.SelectedIndex = i;
-                        if (List_filenames.GetItemChecked(i) & Operators.CompareString(List_filenames.Text.ToString(), null, false) != 0)
-                        {
-                            var att = new Attachment(List_filenames.Text.ToString());
-                            E_mail.Attachments.Add(att);
-                        }
-                    }
-                }
-
-                E_mail.IsBodyHtml = true;
-
-                this.Cursor = Cursors.WaitCursor;
                 try
                 {
+                    E_mail = new MailMessage();
+                    E_mail.From = new MailAddress(TxtUserMail.Text.ToString() + Cmb_mailhost.Text.ToString(), Txt_Nickname.Text.ToString(), Encoding.UTF8);
+                    E_mail.To.Add(TxtFrnd.Text.ToString());
+                    E_mail.Subject = TxtSub.Text.ToString();
+                    E_mail.Body = Txtmsgbody.Text.ToString();
+
+                    if (List_filenames.Items.Count > 0)
+                    {
+                        int i, loopTo;
+                        for (i = 0, loopTo = checked(List_filenames.Items.Count - 1); i <= loopTo; i++)
+                        {
+                            List_filenames.SelectedIndex = i;
+                            if (List_filenames.GetItemChecked(i) & Operators.CompareString(List_filenames.Text.ToString(), null, false) != 0)
+                            {
+                                var att = new Attachment(List_filenames.Text.ToString());
+                                E_mail.Attachments.Add(att);
+                            }
+                        }
+                    }
+
+                    E_mail.IsBodyHtml = true;
+
+                    this.Cursor = Cursors.WaitCursor;
                     SmtpSvr.Send(E_mail);
 
                     this.Cursor = Cursors.Default;
@@ -306,10 +320,11 @@ namespace DranoTia
                     ProjectData.EndApp();
                 }
 
-                catch (SmtpException ex)
+                catch (Exception ex) when (ex is SmtpException || ex is FormatException || ex is IOException)
                 {
                     ProjectData.SetProjectError((Exception)ex);
                     this.Cursor = Cursors.Default;
+                    E_mail.Dispose();
                     Interaction.MsgBox("An exception occurred:\r\n" + ex.Message, Microsoft.VisualBasic.MsgBoxStyle.Exclamation, "ZenneRen E-Mail Sender");
                     ProjectData.ClearProjectError();
                 }
@@ -361,7 +376,7 @@ namespace DranoTia
 
                 host = "EmailD";
                 user = "PCM3";
-                pw = TxtPW.Text.ToString();
+                pw = Convert.ToBase64String(ProtectedData.Protect(Encoding.UTF8.GetBytes(TxtPW.Text.ToString()), null, DataProtectionScope.CurrentUser));
                 email = "D:\\zenneren system\\bin\\IDCARD.INI";
                 dd = Moddatabase.WritePrivateProfileString(ref host, ref user, ref pw, ref email);
 
@@ -395,8 +410,8 @@ namespace DranoTia
                 for (i = 0, loopTo1 = checked(List_filenames.Items.Count - 1); i <= loopTo1; i++)
                 {
                     List_filenames.SetItemChecked(i, false);
-                    But_Deselect_Select.Text = "Select All";
                 }
+                But_Deselect_Select.Text = "Select All";
             }
         }
 

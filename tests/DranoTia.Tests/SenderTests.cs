@@ -99,10 +99,12 @@ namespace DranoTia.Tests
             foreach (string to in new[] { "a@yahoo.com", "a@gmail.com", "a@hotmail.com", "a@outlook.com", "a@msn.com", "A@LIVE.COM", "a@example.com", "a@gmail.co" })
                 commands.AddRange(new[] { "set:TxtFrnd=" + to, "click:Btn_SendMail" });
             commands.AddRange(new[] { "check:Chk_verifyMail=False", "set:TxtFrnd=a@example.com", "click:Btn_SendMail" });
+            // Unchecked, a malformed address reaches the message and fails there, with the window kept.
+            commands.AddRange(new[] { "set:TxtFrnd=not an address", "click:Btn_SendMail" });
             var (output, ended) = lab.Drive(commands.ToArray());
             Assert.False(ended);
             var boxes = Lab.Lines(output, "msgbox: ");
-            Assert.Equal(Enumerable.Repeat(SmtpFailure, 6).Concat(new[] { BadAddress, BadAddress, SmtpFailure }), boxes);
+            Assert.Equal(Enumerable.Repeat(SmtpFailure, 6).Concat(new[] { BadAddress, BadAddress, SmtpFailure, SmtpFailure }), boxes);
             Assert.Equal("123", lab.Ini()["PCMS"]);
         }
 
@@ -125,8 +127,11 @@ namespace DranoTia.Tests
                 "set:Cmb_mailhost=@yahoo.com", "set:TxtPW=s3cret", "set:Txt_Nickname=Front Desk", "click:But_setsetting");
             Assert.Equal(new[] { NoPassword }, Lab.Lines(output, "msgbox: "));
             var ini = lab.Ini();
-            Assert.Equal(new[] { "desk", "@yahoo.com", "s3cret", "Front Desk", "False" },
-                new[] { ini["PCM1"], ini["PCM2"], ini["PCM3"], ini["PCM4"], ini["verifyMail"] });
+            Assert.Equal(new[] { "desk", "@yahoo.com", "Front Desk", "False" },
+                new[] { ini["PCM1"], ini["PCM2"], ini["PCM4"], ini["verifyMail"] });
+            // The password is stored protected, not as text, and the next start reads it back.
+            Assert.DoesNotContain("s3cret", File.ReadAllText(lab.IniPath));
+            Assert.Equal(new[] { "s3cret" }, Lab.Lines(lab.Drive().Output, "password="));
         }
 
         [Fact]
